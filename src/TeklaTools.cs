@@ -6,6 +6,7 @@ using System.Linq;
 using Tekla.Structures;
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
+using ModelObjectSelector = Tekla.Structures.Model.UI.ModelObjectSelector;
 
 
 namespace  QC_Part_Management  

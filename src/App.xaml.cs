@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace QC_Part_Management
+{
+    public partial class App : Application
+    {
+    }
+}
