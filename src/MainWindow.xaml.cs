@@ -40,7 +40,7 @@ namespace QC_Part_Management
             ViewTools.selectInModel = SelectBox.IsChecked == true;
             ViewTools.showInModel = ShowBox.IsChecked == true;
             ViewTools.objSelected = new ObservableCollection<object>(PartsGrid.SelectedItems.Cast<object>());
-            TeklaTools.SelectAndShowRebarsInModel();
+            TeklaTools.SelectAndShowPartsInModel();
         }
 
         private void RestartVisibility_Click(object sender, RoutedEventArgs e)

@@ -104,12 +104,12 @@ namespace  QC_Part_Management
         return part; 
         }
 
-        public static void SelectAndShowRebarsInModel() 
+        public static void SelectAndShowPartsInModel() 
         {      
             // Without this guard an empty grid selection would clear the model selection and make
             // everything transparent.
             if (ViewTools.objSelected.Count == 0) { return; } // just in case
-            List<ModelObject> objsSelected  = GetRebarsSelect();
+            List<ModelObject> objsSelected  = GetPartsSelect();
             ModelObjectSelector ModelSelect = new ModelObjectSelector();
             if (ViewTools.selectInModel) ModelSelect.Select(new System.Collections.ArrayList(objsSelected));
             if (ViewTools.showInModel) 
@@ -126,14 +126,14 @@ namespace  QC_Part_Management
          
           }
 
-        private static List<ModelObject> GetRebarsSelect() {
-            List<ModelObject> objsRebars = new List<ModelObject>();
+        private static List<ModelObject> GetPartsSelect() {
+            List<ModelObject> objsParts = new List<ModelObject>();
             foreach (QCPart part in ViewTools.objSelected) 
             {
-                objsRebars.Add(part.part);
+                objsParts.Add(part.part);
 
             }      
-            return objsRebars; 
+            return objsParts; 
         }
         
 

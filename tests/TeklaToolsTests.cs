@@ -119,7 +119,7 @@ namespace QC_Part_Management.Tests
             ViewTools.selectInModel = select;
             ViewTools.showInModel = show;
             ViewTools.objSelected = new ObservableCollection<object>(parts);
-            TeklaTools.SelectAndShowRebarsInModel();
+            TeklaTools.SelectAndShowPartsInModel();
         }
     }
 }
