@@ -72,8 +72,7 @@ namespace  QC_Part_Management
             foreach (Part p in  objs) 
             {
   
-                QCPart part = ReturQCPart(p);
-                parts.Add(part);
+                parts.Add(ReturQCPart(p));
                 
             }
             // Cached so the view can map grid rows back to model parts.
@@ -111,12 +110,12 @@ namespace  QC_Part_Management
             if (ViewTools.objSelected.Count == 0) { return; } // just in case
             List<ModelObject> objsSelected  = GetPartsSelect();
             ModelObjectSelector ModelSelect = new ModelObjectSelector();
-            if (ViewTools.selectInModel) ModelSelect.Select(new System.Collections.ArrayList(objsSelected));
+            if (ViewTools.selectInModel) ModelSelect.Select(new ArrayList(objsSelected));
             if (ViewTools.showInModel) 
             {
                 // Clears any existing model selection before colouring, so only the temporary
                 // state marks the parts.
-                if (!ViewTools.selectInModel) ModelSelect.Select(new System.Collections.ArrayList());         
+                if (!ViewTools.selectInModel) ModelSelect.Select(new ArrayList());         
                 // Everything is made transparent first so the blue parts stand out;
                 // RestartVisibility undoes both.
                 ModelObjectVisualization.SetTransparencyForAll(TemporaryTransparency.TRANSPARENT);
