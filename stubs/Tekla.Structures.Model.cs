@@ -125,11 +125,8 @@ namespace Tekla.Structures.Model.UI
 
     public enum TemporaryTransparency
     {
-        HIDDEN = 0,
-        TRANSPARENT = 1,
-        SEMITRANSPARENT = 3,
-        SEMIVISIBLE = 5,
-        VISIBLE = 10
+        TRANSPARENT,
+        VISIBLE
     }
 
     public class Color
